@@ -103,11 +103,12 @@ namespace SensoryNetworking.Tests
                     Assert.Equal(new object[] { "Bo", 2, 3f, 4, 5 }, new object[] { joined.toClientPlayerJoinedPacket.Name, joined.toClientPlayerJoinedPacket.AnimalTypeID, joined.toClientPlayerJoinedPacket.Position.z, joined.toClientPlayerJoinedPacket.GemsCollected, joined.toClientPlayerJoinedPacket.AnimalsUnlocked });
                     uid = joined.toClientPlayerJoinedPacket.PlayerUID;
 
+                    // Each send is asynchronous, so two sends in a row may arrive in either order.
                     second.Chat("hi");
-                    second.Net.SendPacket(new Packet { packetType = PacketTypes.toServerEmotePacket, toServerEmotePacket = new ToServerEmotePacket { EmoteID = 7 } });
-
                     var chat = first.NextPacket().toClientPlayerChatPacket;
                     Assert.Equal(new[] { uid, "hi" }, new[] { chat.PlayerUID, chat.Text });
+
+                    second.Net.SendPacket(new Packet { packetType = PacketTypes.toServerEmotePacket, toServerEmotePacket = new ToServerEmotePacket { EmoteID = 7 } });
                     var emote = first.NextPacket().toClientPlayerEmotePacket;
                     Assert.Equal(uid, emote.PlayerUID);
                     Assert.Equal(7, emote.EmoteID);
