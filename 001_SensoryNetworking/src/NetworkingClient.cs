@@ -42,6 +42,7 @@ namespace SensoryNetworking
 
         public void Dispose()
         {
+            if (idleTimer != null) idleTimer.Dispose();
             ((IDisposable)webSocketClient).Dispose();
         }
 
@@ -121,11 +122,11 @@ namespace SensoryNetworking
 
         private void OnConnected(object sender, EventArgs e)
         {
-            OnConnectedEvent(sender, e);
-
             // The idle timer starts here so it coincides with when the connection is valid
             idleTimer = new Timer(OnIdleTimeout);
             ExtendIdleTimeout();
+
+            OnConnectedEvent(sender, e);
         }
 
         private void OnIdleTimeout(object state)

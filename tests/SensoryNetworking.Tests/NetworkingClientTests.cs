@@ -157,12 +157,18 @@ namespace SensoryNetworking.Tests
             using (var idle = new Client(Url, 1).Connected())
             using (var active = new Client(Url, 1).Connected())
             {
+                var disposed = new Client(Url, 1).Connected();
                 idle.Net.SetIdleState(true);
                 active.Net.SetIdleState(false);
+                disposed.Net.SetIdleState(true);
+                disposed.Dispose();
+                Assert.Equal("disconnected", disposed.Next());
                 Assert.Equal("disconnected", idle.Next());
 
                 Thread.Sleep(1500);
                 Assert.True(active.Quiet);
+                // Dispose also releases the idle timer, so the disposed client raises nothing more.
+                Assert.True(disposed.Quiet);
                 active.Net.Disconnect();
                 Assert.Equal("disconnected", active.Next());
             }
